@@ -151,11 +151,12 @@ namespace Binning
                             {
                                 // Any line containing "BarcodeSequence" is treated as the header
                                 // and skipped, including a data line that happens to contain that
-                                // text.
-                                if (!lStr.Contains("BarcodeSequence"))
+                                // text. Blank lines are skipped too.
+                                if (lStr.Trim().Length > 0 && !lStr.Contains("BarcodeSequence"))
                                 {
-                                    //if TXT FILE
+                                    //if TXT FILE; fields missing from a short row are left null
                                     string[] fldsTabs = lStr.Split('\t');
+                                    Array.Resize(ref fldsTabs, Math.Max(fldsTabs.Length, 6));
                                     Barcode currBc = new Barcode();
 
                                     //SampleID, BarcodeSequence, LinkerPrimerSequence, BarcodeName,ProjectName, Description
@@ -258,6 +259,14 @@ namespace Binning
             }
             catch (Exception)
             {
+                //the caller gets no list, so close the streams opened before the failure
+                foreach (Barcode item in lstBarcode)
+                {
+                    if (item.R1OutFS != null)
+                        item.R1OutFS.Close();
+                    if (item.R2OutFS != null)
+                        item.R2OutFS.Close();
+                }
                 throw;
             }
             return (lstBarcode2);
